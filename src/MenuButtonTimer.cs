@@ -20,9 +20,9 @@ public class MenuButtonTimer : MonoBehaviour {
 	
 	public virtual void OnMouseDown () {
 		clicked = true;
-		GameObject.Find("Menu Trans").GetComponent<animate123>().AnimateIn();
+		GameObject.Find("Menu Trans").GetComponent<onSet>().ComeIn();
 		if((timer == 10))
-			GameObject.Find("Menu Trans").GetComponent<animate123>().AnimateOut();
+			GameObject.Find("Menu Trans").GetComponent<onSet>().GetOut();
 	}
 	
 	public virtual void Main () {

@@ -5,7 +5,7 @@ public class MenuQuitButton : MonoBehaviour {
 	public bool isQuit;
 	public virtual void OnMouseDown () {
 		// A click only animates Menu Trans in, and a missing object throws here.
-		GameObject.Find("Menu Trans").GetComponent<animate123>().AnimateIn();
+		GameObject.Find("Menu Trans").GetComponent<onSet>().ComeIn();
 	}
 	
 	public virtual void Main () {

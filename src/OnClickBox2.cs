@@ -101,7 +101,7 @@ public class OnClickBox2 : MonoBehaviour {
                 case 3:
                 if (xfd) {
                     xFeature = 0;
-                    (((gameChangerScript)(GameObject.Find("111").GetComponent(typeof(gameChangerScript)))).ability = true);
+                    ((gameChangerScript)(GameObject.Find("111").GetComponent(typeof(gameChangerScript)))).ability = true;
                 }
                 GameObject.Find("abilityTex").renderer.material.mainTexture = texGameChanger;
                 break;
@@ -143,7 +143,7 @@ public class OnClickBox2 : MonoBehaviour {
                 case 3:
                 if (ofd) {
                     oFeature = 0;
-                    (((gameChangerScript)(GameObject.Find("111").GetComponent(typeof(gameChangerScript)))).ability = true);
+                    ((gameChangerScript)(GameObject.Find("111").GetComponent(typeof(gameChangerScript)))).ability = true;
                 }
                 GameObject.Find("abilityTex").renderer.material.mainTexture = texGameChanger;
                 break;
@@ -225,10 +225,10 @@ public class OnClickBox2 : MonoBehaviour {
                 tempPos = GameObject.Find(cubeIdArray[i]).transform.position;
                 tempInt = (int)float.Parse(cubeIdArray[i]);
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)], 1)) {
-                    (((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(GameObject.Find(cubeIdArray[i]).transform.position));
+                    ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(GameObject.Find(cubeIdArray[i]).transform.position);
                 }
                 else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)], 0)) {
-                    (((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(GameObject.Find(cubeIdArray[i]).transform.position));
+                    ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(GameObject.Find(cubeIdArray[i]).transform.position);
                 }
                 i++;
             }
@@ -243,14 +243,14 @@ public class OnClickBox2 : MonoBehaviour {
         if (!done) {
             if (player == "x") {
                 AudioSource.PlayClipAtPoint(myClip2, transform.position);
-                (((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(thisPosition));
+                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(thisPosition);
                 ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).updateMatrix(Myint, 1);
                 done = true;
                 player = "o";
             }
             else {
                 AudioSource.PlayClipAtPoint(myClip, transform.position);
-                (((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(thisPosition));
+                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(thisPosition);
                 ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).updateMatrix(Myint, 0);
                 done = true;
                 player = "x";
@@ -322,7 +322,7 @@ public class OnClickBox2 : MonoBehaviour {
             while (i < j) {
                 tempInt = (int)float.Parse(cubeIdArray[i]);
                 ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
-                (((OnClickBox2)(GameObject.Find(cubeIdArray[i]).GetComponent(typeof(OnClickBox2)))).done = false);
+                ((OnClickBox2)(GameObject.Find(cubeIdArray[i]).GetComponent(typeof(OnClickBox2)))).done = false;
                 i++;
             }
         }
@@ -350,7 +350,7 @@ public class OnClickBox2 : MonoBehaviour {
             while (i < j) {
                 tempInt = (int)float.Parse(cubeIdArray[i]);
                 ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
-                (((OnClickBox2)(GameObject.Find(cubeIdArray[i]).GetComponent(typeof(OnClickBox2)))).done = false);
+                ((OnClickBox2)(GameObject.Find(cubeIdArray[i]).GetComponent(typeof(OnClickBox2)))).done = false;
                 i++;
             }
         }
@@ -366,8 +366,8 @@ public class OnClickBox2 : MonoBehaviour {
             while (i <= (randomStart + ((theNumber / 2)))) {
                 tempInt = (int)float.Parse(cubeIdArray[randomArray[i]]);
                 ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 0;
-                (((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(GameObject.Find(cubeIdArray[randomArray[i]]).transform.position));
-                (((OnClickBox2)(GameObject.Find(cubeIdArray[randomArray[i]]).GetComponent(typeof(OnClickBox2)))).done = true);
+                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(GameObject.Find(cubeIdArray[randomArray[i]]).transform.position);
+                ((OnClickBox2)(GameObject.Find(cubeIdArray[randomArray[i]]).GetComponent(typeof(OnClickBox2)))).done = true;
                 i++;
             }
             // X continues right after the last O index. The two sets use neighbouring entries in
@@ -376,8 +376,8 @@ public class OnClickBox2 : MonoBehaviour {
             while (j <= (i + ((theNumber / 2)))) {
                 tempInt = (int)float.Parse(cubeIdArray[randomArray[j]]);
                 ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 1;
-                (((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(GameObject.Find(cubeIdArray[randomArray[j]]).transform.position));
-                (((OnClickBox2)(GameObject.Find(cubeIdArray[randomArray[j]]).GetComponent(typeof(OnClickBox2)))).done = true);
+                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(GameObject.Find(cubeIdArray[randomArray[j]]).transform.position);
+                ((OnClickBox2)(GameObject.Find(cubeIdArray[randomArray[j]]).GetComponent(typeof(OnClickBox2)))).done = true;
                 j++;
             }
         }
