@@ -25,9 +25,9 @@ namespace UnityEngine {
 
 		// An array of exactly the asked type.
 		public static Object[] FindObjectsOfType (Type type) {
-			IEnumerable<Object> found = Engine.scene.Concat<Object>(Engine.scene.SelectMany(g => g.components)).Where(type.IsInstanceOfType);
-			Object[] result = (Object[])Array.CreateInstance(type, found.Count());
-			found.ToArray().CopyTo(result, 0);
+			Object[] found = Engine.scene.Concat<Object>(Engine.scene.SelectMany(g => g.components)).Where(type.IsInstanceOfType).ToArray();
+			Object[] result = (Object[])Array.CreateInstance(type, found.Length);
+			found.CopyTo(result, 0);
 			return result;
 		}
 	}
