@@ -237,11 +237,13 @@ public class OnClickBox : MonoBehaviour {
 	
 	public virtual void OnMouseDown() {
 		// This is counted before the featureID check, so clicks that place nothing still grow the
-		// prefill.
-		theNumber++;
+		// prefill. It stops at 25, so the prefill's 13 O and 13 X stay on distinct cells.
+		if(theNumber < 25)
+			theNumber++;
 		int cubeValue = int.Parse(gameObject.name);
 		
-		if(featureID == 1){
+		// A taken cell keeps the extra move for the next click.
+		if(featureID == 1 && !done){
 			doneDT = true;
 			Debug.Log(doneDT);
 			if(player == "x"){
@@ -311,7 +313,7 @@ public class OnClickBox : MonoBehaviour {
 		var f=randCalc;
 		// This places theNumber/2 + 1 O marks, then as many X marks from where it stops. Example:
 		// theNumber 4 and randCalc 2 give O at entries 2 to 4 and X at 5 to 7. The last index,
-		// randCalc + 2*(theNumber/2) + 1, must stay under 34.
+		// randCalc + 2*(theNumber/2) + 1, stays under 34 as theNumber stops at 25.
 		for(;f <= randCalc+theNumber/2; f++)
 		{
 			

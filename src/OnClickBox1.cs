@@ -178,8 +178,8 @@ public class OnClickBox1 : MonoBehaviour {
     }
     /// <summary>
     /// Swaps every X (1) for O (0) and back, then redraws all marks. The swap is guarded by the
-    /// shared "updated" flag, so it happens once per scene load. The redraw still runs on every
-    /// call.
+    /// shared "updated" flag, so it happens once until a cube is clicked. The redraw still runs on
+    /// every call.
     /// </summary>
     public virtual void FeatureId2Imp() {
         Debug.Log((OnClickBox1.updated));
@@ -254,15 +254,19 @@ public class OnClickBox1 : MonoBehaviour {
         }
     }
     /// <summary>
-    /// theNumber counts every click, including clicks on cubes that are already taken. Later it
-    /// sets how many cells the double-trouble ability fills.
+    /// theNumber counts every click, including clicks on cubes that are already taken, up to 25.
+    /// Later it sets how many cells the double-trouble ability fills. A click also lets the next
+    /// switcheroo swap again.
     /// </summary>
     public virtual void OnMouseDown() {
-        theNumber++;
+        if (theNumber < 25) {
+            theNumber++;
+        }
+        OnClickBox1.updated = false;
         int Myint = (int)float.Parse(this.gameObject.name);
         // Ability 1 state: the move is made, then "player" is set back, so the same side moves
-        // again. featureID values other than 0 or 1 ignore clicks.
-        if (OnClickBox1.featureID == 1) {
+        // again. A taken cube keeps that state. featureID values other than 0 or 1 ignore clicks.
+        if (OnClickBox1.featureID == 1 && !done) {
             doneDT = true;
             Debug.Log(doneDT);
             if (player == "x") {
@@ -290,12 +294,11 @@ public class OnClickBox1 : MonoBehaviour {
         return (int)float.Parse(this.gameObject.name);
     }
     /// <summary>
-    /// Example: "123" gives x = 2, y = 2, z = 3. Both x and y come from the tens digit, and the
-    /// hundreds digit is never read.
+    /// Example: "123" gives x = 1, y = 2, z = 3.
     /// </summary>
     public virtual Vector3 ConvertToPosition(string id) {
         tempInt = (int)float.Parse(id);
-        tempPos.x = ((tempInt / 10) % 10) % 10;
+        tempPos.x = ((tempInt / 100) % 10) % 10;
         tempPos.y = ((tempInt / 10) % 10);
         tempPos.z = (tempInt % 10);
         return tempPos;
@@ -348,8 +351,8 @@ public class OnClickBox1 : MonoBehaviour {
         var randomStart = UnityEngine.Random.Range(0, 6);
         int i;
         // Example: theNumber = 4 and randomStart = 2. O goes to indexes 2 to 4, then i = 5, and X
-        // goes to indexes 5 to 7. The last index is randomStart + 2*(theNumber/2) + 1. It stays
-        // inside the 34 entries only while theNumber/2 is at most 13.
+        // goes to indexes 5 to 7. The last index is randomStart + 2*(theNumber/2) + 1. As theNumber
+        // stops at 25, it stays inside the 34 entries and the cells stay distinct.
         for (i = (randomStart); i <= (randomStart + ((theNumber / 2))); i++) {
             tempInt = (int)float.Parse(cubeIdArray[randomArray[i]]);
             ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 0;

@@ -172,8 +172,8 @@ public class OnClickBox2 : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Swaps X (1) and O (0) in every cell once per scene load, because the shared "updated" flag
-    /// guards it. Marks are always destroyed and redrawn from cubeArray.
+    /// Swaps X (1) and O (0) in every cell once until a cube is clicked, because the shared
+    /// "updated" flag guards it. Marks are always destroyed and redrawn from cubeArray.
     /// </summary>
     public virtual void FeatureId2Imp () {
         Debug.Log((OnClickBox2.updated));
@@ -258,14 +258,19 @@ public class OnClickBox2 : MonoBehaviour {
         }
     }
     /// <summary>
-    /// theNumber goes up even when the cube is already taken or the click is ignored.
+    /// theNumber goes up, to 25 at most, even when the cube is already taken or the click is
+    /// ignored. A click also lets the next switcheroo swap again.
     /// </summary>
     public virtual void OnMouseDown () {
-        theNumber++;
+        if (theNumber < 25) {
+            theNumber++;
+        }
+        OnClickBox2.updated = false;
         var Myint = (int)float.Parse(this.gameObject.name);
         // Ability 1 state: the move goes through, then "player" is set back, so the same side
-        // plays again. Any featureID other than 0 or 1 ignores the click.
-        if (OnClickBox2.featureID == 1) {
+        // plays again. A taken cube keeps that state. Any featureID other than 0 or 1 ignores the
+        // click.
+        if (OnClickBox2.featureID == 1 && !done) {
             doneDT = true;
             Debug.Log(doneDT);
             if (player == "x") {
@@ -289,12 +294,11 @@ public class OnClickBox2 : MonoBehaviour {
         return (int)float.Parse(this.gameObject.name);
     }
     /// <summary>
-    /// Example: "123" gives x = 2, y = 2, z = 3. x repeats the tens digit, and the hundreds digit
-    /// is not used.
+    /// Example: "123" gives x = 1, y = 2, z = 3.
     /// </summary>
     public virtual Vector3 ConvertToPosition (string id) {
         tempInt = (int)float.Parse(id);
-        tempPos.x = ((tempInt / 10) % 10) % 10;
+        tempPos.x = ((tempInt / 100) % 10) % 10;
         tempPos.y = ((tempInt / 10) % 10);
         tempPos.z = (tempInt % 10);
         return tempPos;
@@ -362,7 +366,7 @@ public class OnClickBox2 : MonoBehaviour {
             var i = randomStart;
             // Example: theNumber = 6 and randomStart = 1. O fills indexes 1 to 4, then i = 5, and
             // X fills indexes 5 to 8. The highest index is randomStart + 2*(theNumber/2) + 1,
-            // which has to stay at 33 or below.
+            // which stays at 33 or below as theNumber stops at 25.
             while (i <= (randomStart + ((theNumber / 2)))) {
                 tempInt = (int)float.Parse(cubeIdArray[randomArray[i]]);
                 ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 0;

@@ -31,8 +31,7 @@ public class leverScript : MonoBehaviour {
 	
 	// detecting a click
 	void OnMouseDown () {	
-		// The first click moves turn from its Start value of 6 to 0, so the player 1 branch runs
-		// once; later clicks leave turn alone.
+		// The first click moves turn from its Start value of 6 to 0, so player 1 pulls first.
 		if (done==false)
 			{turn = 0;
 			done = true;}
@@ -72,8 +71,6 @@ public class leverScript : MonoBehaviour {
 		
 		// player 1 turn
 		if(turn == 0){
-			// After the first click turn is 1, so every later click writes the player 2 line
-			// again.
 			tempTextMesh = (TextMesh) GameObject.Find("playerName").GetComponent(typeof(TextMesh));
 			tempTextMesh.text = "player 1" + " wins";
 			turn = 1;
@@ -83,6 +80,7 @@ public class leverScript : MonoBehaviour {
 		else if(turn == 1){
 			tempTextMesh = (TextMesh) GameObject.Find("playerName").GetComponent(typeof(TextMesh));
 			tempTextMesh.text = "player 2" + " wins";
+			turn = 0;
 		}
 
 	}

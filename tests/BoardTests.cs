@@ -86,11 +86,19 @@ public class BoardTests {
 	public void DoubleTroubleFillsHalfTheClicksPlusOneOfEachMark (int level) {
 		Board(level, 1, 0);
 		Run("click 000", "click 100", "click 100", "click 200", "click 010", "click PlayerAbility");
+		AssertMarksOfEach(3);
+		// Clicks past 25 add no cells: 13 of each mark, no cell with two.
+		Board(level, 1, 0);
+		Run(new[] { "click 000", "click 100" }.Concat(Enumerable.Repeat("click 000", 28)).Append("click PlayerAbility").ToArray());
+		AssertMarksOfEach(13);
+	}
+
+	static void AssertMarksOfEach (int marks) {
 		int[] values = Enumerable.Range(0, 27).Select(i => (int)Cells[i % 3 * 100 + i / 9 * 10 + i / 3 % 3]).ToArray();
-		Assert.Equal(3, values.Count(v => v == 0));
-		Assert.Equal(3, values.Count(v => v == 1));
-		Assert.Equal(3, Count("3do(Clone)"));
-		Assert.Equal(3, Count("3dx(Clone)"));
+		Assert.Equal(marks, values.Count(v => v == 0));
+		Assert.Equal(marks, values.Count(v => v == 1));
+		Assert.Equal(marks, Count("3do(Clone)"));
+		Assert.Equal(marks, Count("3dx(Clone)"));
 	}
 
 	[Theory]
@@ -121,11 +129,14 @@ public class BoardTests {
 	[InlineData(4)]
 	[InlineData(5)]
 	public void SwitcherooSwapsXAndO (int level) {
-		Board(level, 4, 0);
+		Board(level, 4, 4);
 		Run("click 000", "click 100", "click PlayerAbility");
 		Assert.Equal(new object[] { 1, 0 }, new object[] { Cells[0], Cells[100] });
 		Assert.Equal("(0, 0, 0)", GameObject.Find("3dx(Clone)").transform.position.ToString());
 		Assert.Equal("(1, 0, 0)", GameObject.Find("3do(Clone)").transform.position.ToString());
 		Assert.Equal(1, Count("3do(Clone)") * Count("3dx(Clone)"));
+		// The other side's switcheroo swaps again.
+		Run("click 200", "click PlayerAbility");
+		Assert.Equal(new object[] { 0, 1, 1 }, new object[] { Cells[0], Cells[100], Cells[200] });
 	}
 }

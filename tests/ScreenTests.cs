@@ -29,13 +29,15 @@ public class ScreenTests {
 	}
 
 	[Fact]
-	public void LeverShowsAnAbilityAndPlayer1ThenPlayer2 () {
+	public void LeverShowsAnAbilityAndAlternatesPlayer1AndPlayer2 () {
 		Run("load 6", "new abilityName TextMesh", "new playerName TextMesh", "new lever leverScript", "set lever leverScript gcAnimation pull", "frames 1");
 		Assert.Contains("animation lever plays pull", Run("click lever"));
 		Assert.Contains(Get<TextMesh>("abilityName").text, new[] { "NULL", "DOUBLE TROUBLE", "RESET", "GAME CHANGER", "SWITCHEROO" });
 		Assert.Equal("player 1 wins", Get<TextMesh>("playerName").text);
 		Run("click lever");
 		Assert.Equal("player 2 wins", Get<TextMesh>("playerName").text);
+		Run("click lever");
+		Assert.Equal("player 1 wins", Get<TextMesh>("playerName").text);
 	}
 
 	[Theory]
