@@ -94,9 +94,8 @@ public class BoardTests {
 	}
 
 	static void AssertMarksOfEach (int marks) {
-		int[] values = Enumerable.Range(0, 27).Select(i => (int)Cells[i % 3 * 100 + i / 9 * 10 + i / 3 % 3]).ToArray();
-		Assert.Equal(marks, values.Count(v => v == 0));
-		Assert.Equal(marks, values.Count(v => v == 1));
+		Assert.Equal(marks, Cells.Values.Cast<int>().Count(v => v == 0));
+		Assert.Equal(marks, Cells.Values.Cast<int>().Count(v => v == 1));
 		Assert.Equal(marks, Count("3do(Clone)"));
 		Assert.Equal(marks, Count("3dx(Clone)"));
 	}
