@@ -269,8 +269,8 @@ public class OnClickBox : MonoBehaviour {
 	public virtual Vector3 ConvertToPosition (string id) {
 		tempInt = int.Parse(id);
 		// Example: "210" parses to 210, giving x 2, y 1, z 0.
-		tempPos.x = (((int) (tempInt/100))%10)%10;
-		tempPos.y = (((int) (tempInt/10))%10);
+		tempPos.x = (tempInt/100)%10;
+		tempPos.y = (tempInt/10)%10;
 		tempPos.z = (tempInt%10);
 		return tempPos;
 	}

@@ -59,9 +59,9 @@ public class OnClickBox1 : MonoBehaviour {
     /// zero before the first click.
     /// </summary>
     public virtual void Start() {
-        oFeature = ((featureBox1)(GameObject.Find("PlayerAbility").GetComponent(typeof(featureBox1)))).oAbility;
-        xFeature = ((featureBox1)(GameObject.Find("PlayerAbility").GetComponent(typeof(featureBox1)))).xAbility;
-        theTextMesh = (TextMesh)(GameObject.Find("turnText").GetComponent(typeof(TextMesh)));
+        oFeature = GameObject.Find("PlayerAbility").GetComponent<featureBox1>().oAbility;
+        xFeature = GameObject.Find("PlayerAbility").GetComponent<featureBox1>().xAbility;
+        theTextMesh = GameObject.Find("turnText").GetComponent<TextMesh>();
         name1 = onPlayer1.player1Text;
         name2 = onPlayer2.player2Text;
         thisPosition = transform.position;
@@ -75,7 +75,7 @@ public class OnClickBox1 : MonoBehaviour {
     /// </summary>
     public virtual void Update() {
         if (player == "x") {
-            xfd = ((featureBox1)(GameObject.Find("PlayerAbility").GetComponent(typeof(featureBox1)))).xAbilityDone;
+            xfd = GameObject.Find("PlayerAbility").GetComponent<featureBox1>().xAbilityDone;
             switch (xFeature) {
                 case 0:
                 if (xfd) {
@@ -102,7 +102,7 @@ public class OnClickBox1 : MonoBehaviour {
                 case 3:
                 if (xfd) {
                     xFeature = 0;
-                    ((gameChangerScript)(GameObject.Find("111").GetComponent(typeof(gameChangerScript)))).ability = true;
+                    GameObject.Find("111").GetComponent<gameChangerScript>().ability = true;
                 }
                 GameObject.Find("abilityTex").renderer.material.mainTexture = texGameChanger;
                 break;
@@ -120,7 +120,7 @@ public class OnClickBox1 : MonoBehaviour {
         }
         else {
             if (player == "o") {
-                ofd = ((featureBox1)(GameObject.Find("PlayerAbility").GetComponent(typeof(featureBox1)))).oAbilityDone;
+                ofd = GameObject.Find("PlayerAbility").GetComponent<featureBox1>().oAbilityDone;
                 switch (oFeature) {
                     case 0:
                     if (ofd) {
@@ -145,7 +145,7 @@ public class OnClickBox1 : MonoBehaviour {
                     case 3:
                     if (ofd) {
                         oFeature = 0;
-                        ((gameChangerScript)(GameObject.Find("111").GetComponent(typeof(gameChangerScript)))).ability = true;
+                        GameObject.Find("111").GetComponent<gameChangerScript>().ability = true;
                     }
                     GameObject.Find("abilityTex").renderer.material.mainTexture = texGameChanger;
                     break;
@@ -198,22 +198,22 @@ public class OnClickBox1 : MonoBehaviour {
         }
         if (!OnClickBox1.updated) {
             OnClickBox1.updated = true;
-            OnClickBox1.arrayThere = (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray);
-            arrayHere = (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray);
+            OnClickBox1.arrayThere = (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray);
+            arrayHere = (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray);
             for (Int32 i = (0); i < (27); ++i) {
                 tempInt = (int)float.Parse(cubeIdArray[i]);
                 // Cells holding anything other than 0 or 1 are left as they are. The continue
                 // stops a cell just set to 0 from being flipped back by the next test.
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[(tempInt)], 1)) {
-                    Debug.Log(((arrayThere[(tempInt)] + (" and ")) + (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)])));
-                    ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 0;
-                    Debug.Log(((arrayThere[(tempInt)] + (" to ")) + (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)])));
+                    Debug.Log(((arrayThere[(tempInt)] + (" and ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)])));
+                    GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 0;
+                    Debug.Log(((arrayThere[(tempInt)] + (" to ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)])));
                     continue;
                 }
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[(tempInt)], 0)) {
-                    Debug.Log(((arrayThere[(tempInt)] + (" and ")) + (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)])));
-                    ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 1;
-                    Debug.Log(((arrayThere[(tempInt)] + (" to ")) + (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)])));
+                    Debug.Log(((arrayThere[(tempInt)] + (" and ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)])));
+                    GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 1;
+                    Debug.Log(((arrayThere[(tempInt)] + (" to ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)])));
                 }
             }
         }
@@ -221,12 +221,12 @@ public class OnClickBox1 : MonoBehaviour {
         for (Int32 i = (0); i < (27); ++i) {
             tempPos = GameObject.Find(cubeIdArray[i]).transform.position;
             tempInt = (int)float.Parse(cubeIdArray[i]);
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)], 1)) {
-                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(GameObject.Find(cubeIdArray[i]).transform.position);
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)], 1)) {
+                GameObject.Find("Creator").GetComponent<createXO>().createX(GameObject.Find(cubeIdArray[i]).transform.position);
                 continue;
             }
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)], 0)) {
-                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(GameObject.Find(cubeIdArray[i]).transform.position);
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)], 0)) {
+                GameObject.Find("Creator").GetComponent<createXO>().createO(GameObject.Find(cubeIdArray[i]).transform.position);
             }
         }
     }
@@ -239,15 +239,15 @@ public class OnClickBox1 : MonoBehaviour {
         if (!done) {
             if (player == "x") {
                 AudioSource.PlayClipAtPoint(myClip2, transform.position);
-                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(thisPosition);
-                ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).updateMatrix(Myint, 1);
+                GameObject.Find("Creator").GetComponent<createXO>().createX(thisPosition);
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(Myint, 1);
                 done = true;
                 player = "o";
             }
             else {
                 AudioSource.PlayClipAtPoint(myClip, transform.position);
-                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(thisPosition);
-                ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).updateMatrix(Myint, 0);
+                GameObject.Find("Creator").GetComponent<createXO>().createO(thisPosition);
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(Myint, 0);
                 done = true;
                 player = "x";
             }
@@ -321,8 +321,8 @@ public class OnClickBox1 : MonoBehaviour {
         }
         for (Int32 i = (0); i < (27); ++i) {
             tempInt = (int)float.Parse(cubeIdArray[i]);
-            ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
-            ((OnClickBox1)(GameObject.Find(cubeIdArray[i]).GetComponent(typeof(OnClickBox1)))).done = false;
+            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
+            GameObject.Find(cubeIdArray[i]).GetComponent<OnClickBox1>().done = false;
         }
     }
     /// <summary>
@@ -342,8 +342,8 @@ public class OnClickBox1 : MonoBehaviour {
         }
         for (Int32 k = (0); k < (27); ++k) {
             tempInt = (int)float.Parse(cubeIdArray[k]);
-            ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
-            ((OnClickBox1)(GameObject.Find(cubeIdArray[k]).GetComponent(typeof(OnClickBox1)))).done = false;
+            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
+            GameObject.Find(cubeIdArray[k]).GetComponent<OnClickBox1>().done = false;
         }
         // Fixed order of indexes into cubeIdArray. It has 34 entries, and the first seven repeat
         // at the end so a run can wrap.
@@ -355,15 +355,15 @@ public class OnClickBox1 : MonoBehaviour {
         // stops at 25, it stays inside the 34 entries and the cells stay distinct.
         for (i = (randomStart); i <= (randomStart + ((theNumber / 2))); i++) {
             tempInt = (int)float.Parse(cubeIdArray[randomArray[i]]);
-            ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 0;
-            ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(GameObject.Find(cubeIdArray[randomArray[i]]).transform.position);
-            ((OnClickBox1)(GameObject.Find(cubeIdArray[randomArray[i]]).GetComponent(typeof(OnClickBox1)))).done = true;
+            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 0;
+            GameObject.Find("Creator").GetComponent<createXO>().createO(GameObject.Find(cubeIdArray[randomArray[i]]).transform.position);
+            GameObject.Find(cubeIdArray[randomArray[i]]).GetComponent<OnClickBox1>().done = true;
         }
         for (Int32 j = (i); j <= (i + ((theNumber / 2))); ++j) {
             tempInt = (int)float.Parse(cubeIdArray[randomArray[j]]);
-            ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 1;
-            ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(GameObject.Find(cubeIdArray[randomArray[j]]).transform.position);
-            ((OnClickBox1)(GameObject.Find(cubeIdArray[randomArray[j]]).GetComponent(typeof(OnClickBox1)))).done = true;
+            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 1;
+            GameObject.Find("Creator").GetComponent<createXO>().createX(GameObject.Find(cubeIdArray[randomArray[j]]).transform.position);
+            GameObject.Find(cubeIdArray[randomArray[j]]).GetComponent<OnClickBox1>().done = true;
         }
     }
 }

@@ -57,9 +57,9 @@ public class OnClickBox2 : MonoBehaviour {
     /// the same values, so the order they run in does not matter.
     /// </summary>
     public virtual void  Start () {
-        oFeature = (((featureBox2)(GameObject.Find("PlayerAbility").GetComponent(typeof(featureBox2)))).oAbility);
-        xFeature = (((featureBox2)(GameObject.Find("PlayerAbility").GetComponent(typeof(featureBox2)))).xAbility);
-        theTextMesh = ((TextMesh)(GameObject.Find("turnText").GetComponent(typeof(TextMesh))));
+        oFeature = (GameObject.Find("PlayerAbility").GetComponent<featureBox2>().oAbility);
+        xFeature = (GameObject.Find("PlayerAbility").GetComponent<featureBox2>().xAbility);
+        theTextMesh = GameObject.Find("turnText").GetComponent<TextMesh>();
         name1 = onPlayer1.player1Text;
         name2 = onPlayer2.player2Text;
         thisPosition = transform.position;
@@ -73,7 +73,7 @@ public class OnClickBox2 : MonoBehaviour {
     /// </summary>
     public virtual void  Update () {
         if (player == "x") {
-            xfd = (((featureBox2)(GameObject.Find("PlayerAbility").GetComponent(typeof(featureBox2)))).xAbilityDone);
+            xfd = (GameObject.Find("PlayerAbility").GetComponent<featureBox2>().xAbilityDone);
             switch (xFeature) {
                 case 0:
                 if (xfd) {
@@ -101,7 +101,7 @@ public class OnClickBox2 : MonoBehaviour {
                 case 3:
                 if (xfd) {
                     xFeature = 0;
-                    ((gameChangerScript)(GameObject.Find("111").GetComponent(typeof(gameChangerScript)))).ability = true;
+                    GameObject.Find("111").GetComponent<gameChangerScript>().ability = true;
                 }
                 GameObject.Find("abilityTex").renderer.material.mainTexture = texGameChanger;
                 break;
@@ -118,7 +118,7 @@ public class OnClickBox2 : MonoBehaviour {
             }
         }
         else if (player == "o") {
-            ofd = (((featureBox2)(GameObject.Find("PlayerAbility").GetComponent(typeof(featureBox2)))).oAbilityDone);
+            ofd = (GameObject.Find("PlayerAbility").GetComponent<featureBox2>().oAbilityDone);
             switch (oFeature) {
                 case 0:
                 if (ofd) {
@@ -143,7 +143,7 @@ public class OnClickBox2 : MonoBehaviour {
                 case 3:
                 if (ofd) {
                     oFeature = 0;
-                    ((gameChangerScript)(GameObject.Find("111").GetComponent(typeof(gameChangerScript)))).ability = true;
+                    GameObject.Find("111").GetComponent<gameChangerScript>().ability = true;
                 }
                 GameObject.Find("abilityTex").renderer.material.mainTexture = texGameChanger;
                 break;
@@ -194,8 +194,8 @@ public class OnClickBox2 : MonoBehaviour {
         }
         if (!OnClickBox2.updated) {
             OnClickBox2.updated = true;
-            OnClickBox2.arrayThere = (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray);
-            arrayHere = (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray);
+            OnClickBox2.arrayThere = (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray);
+            arrayHere = (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray);
             {
                 var i = 0;
                 var j = (27);
@@ -204,14 +204,14 @@ public class OnClickBox2 : MonoBehaviour {
                     // The else-if keeps a cell that was just changed from 1 to 0 from being turned
                     // back to 1 in the same pass. Values other than 0 and 1 are left as they are.
                     if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[(tempInt)], 1)) {
-                        Debug.Log(((arrayThere[(tempInt)]) + (" and ")) + (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)]));
-                        ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 0;
-                        Debug.Log(((arrayThere[(tempInt)]) + (" to ")) + (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)]));
+                        Debug.Log(((arrayThere[(tempInt)]) + (" and ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)]));
+                        GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 0;
+                        Debug.Log(((arrayThere[(tempInt)]) + (" to ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)]));
                     }
                     else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[(tempInt)], 0)) {
-                        Debug.Log(((arrayThere[(tempInt)]) + (" and ")) + (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)]));
-                        ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 1;
-                        Debug.Log(((arrayThere[(tempInt)]) + (" to ")) + (((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)]));
+                        Debug.Log(((arrayThere[(tempInt)]) + (" and ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)]));
+                        GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 1;
+                        Debug.Log(((arrayThere[(tempInt)]) + (" to ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)]));
                     }
                     i++;
                 }
@@ -224,11 +224,11 @@ public class OnClickBox2 : MonoBehaviour {
             while (i < j) {
                 tempPos = GameObject.Find(cubeIdArray[i]).transform.position;
                 tempInt = (int)float.Parse(cubeIdArray[i]);
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)], 1)) {
-                    ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(GameObject.Find(cubeIdArray[i]).transform.position);
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)], 1)) {
+                    GameObject.Find("Creator").GetComponent<createXO>().createX(GameObject.Find(cubeIdArray[i]).transform.position);
                 }
-                else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)], 0)) {
-                    ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(GameObject.Find(cubeIdArray[i]).transform.position);
+                else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)], 0)) {
+                    GameObject.Find("Creator").GetComponent<createXO>().createO(GameObject.Find(cubeIdArray[i]).transform.position);
                 }
                 i++;
             }
@@ -243,15 +243,15 @@ public class OnClickBox2 : MonoBehaviour {
         if (!done) {
             if (player == "x") {
                 AudioSource.PlayClipAtPoint(myClip2, transform.position);
-                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(thisPosition);
-                ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).updateMatrix(Myint, 1);
+                GameObject.Find("Creator").GetComponent<createXO>().createX(thisPosition);
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(Myint, 1);
                 done = true;
                 player = "o";
             }
             else {
                 AudioSource.PlayClipAtPoint(myClip, transform.position);
-                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(thisPosition);
-                ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).updateMatrix(Myint, 0);
+                GameObject.Find("Creator").GetComponent<createXO>().createO(thisPosition);
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(Myint, 0);
                 done = true;
                 player = "x";
             }
@@ -325,8 +325,8 @@ public class OnClickBox2 : MonoBehaviour {
             var j = (27);
             while (i < j) {
                 tempInt = (int)float.Parse(cubeIdArray[i]);
-                ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
-                ((OnClickBox2)(GameObject.Find(cubeIdArray[i]).GetComponent(typeof(OnClickBox2)))).done = false;
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
+                GameObject.Find(cubeIdArray[i]).GetComponent<OnClickBox2>().done = false;
                 i++;
             }
         }
@@ -353,8 +353,8 @@ public class OnClickBox2 : MonoBehaviour {
             var j = (27);
             while (i < j) {
                 tempInt = (int)float.Parse(cubeIdArray[i]);
-                ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
-                ((OnClickBox2)(GameObject.Find(cubeIdArray[i]).GetComponent(typeof(OnClickBox2)))).done = false;
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
+                GameObject.Find(cubeIdArray[i]).GetComponent<OnClickBox2>().done = false;
                 i++;
             }
         }
@@ -369,9 +369,9 @@ public class OnClickBox2 : MonoBehaviour {
             // which stays at 33 or below as theNumber stops at 25.
             while (i <= (randomStart + ((theNumber / 2)))) {
                 tempInt = (int)float.Parse(cubeIdArray[randomArray[i]]);
-                ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 0;
-                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createO(GameObject.Find(cubeIdArray[randomArray[i]]).transform.position);
-                ((OnClickBox2)(GameObject.Find(cubeIdArray[randomArray[i]]).GetComponent(typeof(OnClickBox2)))).done = true;
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 0;
+                GameObject.Find("Creator").GetComponent<createXO>().createO(GameObject.Find(cubeIdArray[randomArray[i]]).transform.position);
+                GameObject.Find(cubeIdArray[randomArray[i]]).GetComponent<OnClickBox2>().done = true;
                 i++;
             }
             // X continues right after the last O index. The two sets use neighbouring entries in
@@ -379,9 +379,9 @@ public class OnClickBox2 : MonoBehaviour {
             var j = i;
             while (j <= (i + ((theNumber / 2)))) {
                 tempInt = (int)float.Parse(cubeIdArray[randomArray[j]]);
-                ((TicTacToe)(GameObject.Find("TicTacToe").GetComponent(typeof(TicTacToe)))).cubeArray[(tempInt)] = 1;
-                ((createXO)(GameObject.Find("Creator").GetComponent(typeof(createXO)))).createX(GameObject.Find(cubeIdArray[randomArray[j]]).transform.position);
-                ((OnClickBox2)(GameObject.Find(cubeIdArray[randomArray[j]]).GetComponent(typeof(OnClickBox2)))).done = true;
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 1;
+                GameObject.Find("Creator").GetComponent<createXO>().createX(GameObject.Find(cubeIdArray[randomArray[j]]).transform.position);
+                GameObject.Find(cubeIdArray[randomArray[j]]).GetComponent<OnClickBox2>().done = true;
                 j++;
             }
         }
