@@ -21,7 +21,7 @@ public class MenuButtonTimer : MonoBehaviour {
 	public virtual void OnMouseDown () {
 		clicked = true;
 		GameObject.Find("Menu Trans").GetComponent<onSet>().ComeIn();
-		if((timer == 10))
+		if(timer == 10)
 			GameObject.Find("Menu Trans").GetComponent<onSet>().GetOut();
 	}
 	

@@ -114,7 +114,7 @@ public class OnClickBox1 : MonoBehaviour {
                 GameObject.Find("abilityTex").renderer.material.mainTexture = texSwitcheroo;
                 break;
                 default:
-                Debug.Log(("something went wrong"));
+                Debug.Log("something went wrong");
                 break;
             }
         }
@@ -157,7 +157,7 @@ public class OnClickBox1 : MonoBehaviour {
                     GameObject.Find("abilityTex").renderer.material.mainTexture = texSwitcheroo;
                     break;
                     default:
-                    Debug.Log(("something went wrong"));
+                    Debug.Log("something went wrong");
                     break;
                 }
             }
@@ -165,14 +165,14 @@ public class OnClickBox1 : MonoBehaviour {
         // -1 means no winner yet. Any other value blanks the turn text.
         winner = TicTacToe.winner;
         if (winner != -1) {
-            theTextMesh.text = (" ");
+            theTextMesh.text = " ";
         }
         else {
             if (player == "x") {
-                theTextMesh.text = (name2 + ("'s turn"));
+                theTextMesh.text = name2 + "'s turn";
             }
             else {
-                theTextMesh.text = (name1 + ("'s turn"));
+                theTextMesh.text = name1 + "'s turn";
             }
         }
     }
@@ -182,50 +182,50 @@ public class OnClickBox1 : MonoBehaviour {
     /// every call.
     /// </summary>
     public virtual void FeatureId2Imp() {
-        Debug.Log((OnClickBox1.updated));
-        Debug.Log(("switcheroo"));
+        Debug.Log(OnClickBox1.updated);
+        Debug.Log("switcheroo");
         featureID = 0;
         // Destroy takes effect at the end of the frame. The marks created below were not in this
         // snapshot, so they are not removed.
-        tempObject = (GameObject[])(FindObjectsOfType(typeof(GameObject)));
+        tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         Int32 number = 0;
-        Int32 count = (tempObject).Length;
+        Int32 count = tempObject.Length;
         while (number < count) {
-            if (((tempObject[number]).name == "3dx(Clone)") || ((tempObject[number]).name == "3do(Clone)")) {
-                Destroy((tempObject[number]));
+            if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
+                Destroy(tempObject[number]);
             }
             number++;
         }
         if (!OnClickBox1.updated) {
             OnClickBox1.updated = true;
-            OnClickBox1.arrayThere = (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray);
-            arrayHere = (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray);
-            for (Int32 i = (0); i < (27); ++i) {
+            OnClickBox1.arrayThere = GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray;
+            arrayHere = GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray;
+            for (Int32 i = 0; i < 27; ++i) {
                 tempInt = (int)float.Parse(cubeIdArray[i]);
                 // Cells holding anything other than 0 or 1 are left as they are. The continue
                 // stops a cell just set to 0 from being flipped back by the next test.
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[(tempInt)], 1)) {
-                    Debug.Log(((arrayThere[(tempInt)] + (" and ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)])));
-                    GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 0;
-                    Debug.Log(((arrayThere[(tempInt)] + (" to ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)])));
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[tempInt], 1)) {
+                    Debug.Log(arrayThere[tempInt] + " and " + GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt]);
+                    GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = 0;
+                    Debug.Log(arrayThere[tempInt] + " to " + GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt]);
                     continue;
                 }
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[(tempInt)], 0)) {
-                    Debug.Log(((arrayThere[(tempInt)] + (" and ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)])));
-                    GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 1;
-                    Debug.Log(((arrayThere[(tempInt)] + (" to ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)])));
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[tempInt], 0)) {
+                    Debug.Log(arrayThere[tempInt] + " and " + GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt]);
+                    GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = 1;
+                    Debug.Log(arrayThere[tempInt] + " to " + GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt]);
                 }
             }
         }
         // Rebuilds the marks from cubeArray. A cell that is neither 0 nor 1 gets no mark.
-        for (Int32 i = (0); i < (27); ++i) {
+        for (Int32 i = 0; i < 27; ++i) {
             tempPos = GameObject.Find(cubeIdArray[i]).transform.position;
             tempInt = (int)float.Parse(cubeIdArray[i]);
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)], 1)) {
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt], 1)) {
                 GameObject.Find("Creator").GetComponent<createXO>().createX(GameObject.Find(cubeIdArray[i]).transform.position);
                 continue;
             }
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)], 0)) {
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt], 0)) {
                 GameObject.Find("Creator").GetComponent<createXO>().createO(GameObject.Find(cubeIdArray[i]).transform.position);
             }
         }
@@ -298,9 +298,9 @@ public class OnClickBox1 : MonoBehaviour {
     /// </summary>
     public virtual Vector3 ConvertToPosition(string id) {
         tempInt = (int)float.Parse(id);
-        tempPos.x = ((tempInt / 100) % 10) % 10;
-        tempPos.y = ((tempInt / 10) % 10);
-        tempPos.z = (tempInt % 10);
+        tempPos.x = (tempInt / 100) % 10;
+        tempPos.y = (tempInt / 10) % 10;
+        tempPos.z = tempInt % 10;
         return tempPos;
     }
     /// <summary>
@@ -310,18 +310,18 @@ public class OnClickBox1 : MonoBehaviour {
     /// </summary>
     public virtual void FeatureId3Imp() {
         featureID = 0;
-        tempObject = (GameObject[])(FindObjectsOfType(typeof(GameObject)));
+        tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         Int32 number = 0;
-        Int32 count = (tempObject).Length;
+        Int32 count = tempObject.Length;
         while (number < count) {
-            if (((tempObject[number]).name == "3dx(Clone)") || ((tempObject[number]).name == "3do(Clone)")) {
-                Destroy((tempObject[number]));
+            if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
+                Destroy(tempObject[number]);
             }
             number++;
         }
-        for (Int32 i = (0); i < (27); ++i) {
+        for (Int32 i = 0; i < 27; ++i) {
             tempInt = (int)float.Parse(cubeIdArray[i]);
-            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
+            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = UnityEngine.Random.Range(58, 695);
             GameObject.Find(cubeIdArray[i]).GetComponent<OnClickBox1>().done = false;
         }
     }
@@ -331,18 +331,18 @@ public class OnClickBox1 : MonoBehaviour {
     /// </summary>
     public virtual void FeatureId4Imp() {
         featureID = 0;
-        tempObject = (GameObject[])(FindObjectsOfType(typeof(GameObject)));
+        tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         Int32 number = 0;
-        Int32 count = (tempObject).Length;
+        Int32 count = tempObject.Length;
         while (number < count) {
-            if (((tempObject[number]).name == "3dx(Clone)") || ((tempObject[number]).name == "3do(Clone)")) {
-                Destroy((tempObject[number]));
+            if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
+                Destroy(tempObject[number]);
             }
             number++;
         }
-        for (Int32 k = (0); k < (27); ++k) {
+        for (Int32 k = 0; k < 27; ++k) {
             tempInt = (int)float.Parse(cubeIdArray[k]);
-            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
+            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = UnityEngine.Random.Range(58, 695);
             GameObject.Find(cubeIdArray[k]).GetComponent<OnClickBox1>().done = false;
         }
         // Fixed order of indexes into cubeIdArray. It has 34 entries, and the first seven repeat
@@ -353,15 +353,15 @@ public class OnClickBox1 : MonoBehaviour {
         // Example: theNumber = 4 and randomStart = 2. O goes to indexes 2 to 4, then i = 5, and X
         // goes to indexes 5 to 7. The last index is randomStart + 2*(theNumber/2) + 1. As theNumber
         // stops at 25, it stays inside the 34 entries and the cells stay distinct.
-        for (i = (randomStart); i <= (randomStart + ((theNumber / 2))); i++) {
+        for (i = randomStart; i <= randomStart + theNumber / 2; i++) {
             tempInt = (int)float.Parse(cubeIdArray[randomArray[i]]);
-            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 0;
+            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = 0;
             GameObject.Find("Creator").GetComponent<createXO>().createO(GameObject.Find(cubeIdArray[randomArray[i]]).transform.position);
             GameObject.Find(cubeIdArray[randomArray[i]]).GetComponent<OnClickBox1>().done = true;
         }
-        for (Int32 j = (i); j <= (i + ((theNumber / 2))); ++j) {
+        for (Int32 j = i; j <= i + theNumber / 2; ++j) {
             tempInt = (int)float.Parse(cubeIdArray[randomArray[j]]);
-            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 1;
+            GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = 1;
             GameObject.Find("Creator").GetComponent<createXO>().createX(GameObject.Find(cubeIdArray[randomArray[j]]).transform.position);
             GameObject.Find(cubeIdArray[randomArray[j]]).GetComponent<OnClickBox1>().done = true;
         }

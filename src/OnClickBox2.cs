@@ -57,8 +57,8 @@ public class OnClickBox2 : MonoBehaviour {
     /// the same values, so the order they run in does not matter.
     /// </summary>
     public virtual void  Start () {
-        oFeature = (GameObject.Find("PlayerAbility").GetComponent<featureBox2>().oAbility);
-        xFeature = (GameObject.Find("PlayerAbility").GetComponent<featureBox2>().xAbility);
+        oFeature = GameObject.Find("PlayerAbility").GetComponent<featureBox2>().oAbility;
+        xFeature = GameObject.Find("PlayerAbility").GetComponent<featureBox2>().xAbility;
         theTextMesh = GameObject.Find("turnText").GetComponent<TextMesh>();
         name1 = onPlayer1.player1Text;
         name2 = onPlayer2.player2Text;
@@ -73,7 +73,7 @@ public class OnClickBox2 : MonoBehaviour {
     /// </summary>
     public virtual void  Update () {
         if (player == "x") {
-            xfd = (GameObject.Find("PlayerAbility").GetComponent<featureBox2>().xAbilityDone);
+            xfd = GameObject.Find("PlayerAbility").GetComponent<featureBox2>().xAbilityDone;
             switch (xFeature) {
                 case 0:
                 if (xfd) {
@@ -113,12 +113,12 @@ public class OnClickBox2 : MonoBehaviour {
                 GameObject.Find("abilityTex").renderer.material.mainTexture = texSwitcheroo;
                 break;
                 default:
-                Debug.Log(("something went wrong"));
+                Debug.Log("something went wrong");
                 break;
             }
         }
         else if (player == "o") {
-            ofd = (GameObject.Find("PlayerAbility").GetComponent<featureBox2>().oAbilityDone);
+            ofd = GameObject.Find("PlayerAbility").GetComponent<featureBox2>().oAbilityDone;
             switch (oFeature) {
                 case 0:
                 if (ofd) {
@@ -155,7 +155,7 @@ public class OnClickBox2 : MonoBehaviour {
                 GameObject.Find("abilityTex").renderer.material.mainTexture = texSwitcheroo;
                 break;
                 default:
-                Debug.Log(("something went wrong"));
+                Debug.Log("something went wrong");
                 break;
             }
         }
@@ -176,26 +176,26 @@ public class OnClickBox2 : MonoBehaviour {
     /// "updated" flag guards it. Marks are always destroyed and redrawn from cubeArray.
     /// </summary>
     public virtual void FeatureId2Imp () {
-        Debug.Log((OnClickBox2.updated));
+        Debug.Log(OnClickBox2.updated);
         Debug.Log("switcheroo");
         featureID = 0;
         // This snapshot is taken before any new marks are created. Destroy runs at the end of the
         // frame, so only the old marks are removed.
-        tempObject = ((GameObject[])(FindObjectsOfType(typeof(GameObject))));
+        tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         {
             var number = 0;
-            var count = (tempObject).Length;
+            var count = tempObject.Length;
             while (number < count) {
-                if (((tempObject[number]).name == "3dx(Clone)") || ((tempObject[number]).name == "3do(Clone)")) {
-                    Destroy((tempObject[number]));
+                if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
+                    Destroy(tempObject[number]);
                 }
                 number++;
             }
         }
         if (!OnClickBox2.updated) {
             OnClickBox2.updated = true;
-            OnClickBox2.arrayThere = (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray);
-            arrayHere = (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray);
+            OnClickBox2.arrayThere = GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray;
+            arrayHere = GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray;
             {
                 var i = 0;
                 var j = (27);
@@ -203,15 +203,15 @@ public class OnClickBox2 : MonoBehaviour {
                     tempInt = (int)float.Parse(cubeIdArray[i]);
                     // The else-if keeps a cell that was just changed from 1 to 0 from being turned
                     // back to 1 in the same pass. Values other than 0 and 1 are left as they are.
-                    if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[(tempInt)], 1)) {
-                        Debug.Log(((arrayThere[(tempInt)]) + (" and ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)]));
-                        GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 0;
-                        Debug.Log(((arrayThere[(tempInt)]) + (" to ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)]));
+                    if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[tempInt], 1)) {
+                        Debug.Log(arrayThere[tempInt] + " and " + GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt]);
+                        GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = 0;
+                        Debug.Log(arrayThere[tempInt] + " to " + GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt]);
                     }
-                    else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[(tempInt)], 0)) {
-                        Debug.Log(((arrayThere[(tempInt)]) + (" and ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)]));
-                        GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 1;
-                        Debug.Log(((arrayThere[(tempInt)]) + (" to ")) + (GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)]));
+                    else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(arrayThere[tempInt], 0)) {
+                        Debug.Log(arrayThere[tempInt] + " and " + GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt]);
+                        GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = 1;
+                        Debug.Log(arrayThere[tempInt] + " to " + GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt]);
                     }
                     i++;
                 }
@@ -224,10 +224,10 @@ public class OnClickBox2 : MonoBehaviour {
             while (i < j) {
                 tempPos = GameObject.Find(cubeIdArray[i]).transform.position;
                 tempInt = (int)float.Parse(cubeIdArray[i]);
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)], 1)) {
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt], 1)) {
                     GameObject.Find("Creator").GetComponent<createXO>().createX(GameObject.Find(cubeIdArray[i]).transform.position);
                 }
-                else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)], 0)) {
+                else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt], 0)) {
                     GameObject.Find("Creator").GetComponent<createXO>().createO(GameObject.Find(cubeIdArray[i]).transform.position);
                 }
                 i++;
@@ -298,9 +298,9 @@ public class OnClickBox2 : MonoBehaviour {
     /// </summary>
     public virtual Vector3 ConvertToPosition (string id) {
         tempInt = (int)float.Parse(id);
-        tempPos.x = ((tempInt / 100) % 10) % 10;
-        tempPos.y = ((tempInt / 10) % 10);
-        tempPos.z = (tempInt % 10);
+        tempPos.x = (tempInt / 100) % 10;
+        tempPos.y = (tempInt / 10) % 10;
+        tempPos.z = tempInt % 10;
         return tempPos;
     }
     /// <summary>
@@ -309,13 +309,13 @@ public class OnClickBox2 : MonoBehaviour {
     /// </summary>
     public virtual void FeatureId3Imp () {
         featureID = 0;
-        tempObject = ((GameObject[])(FindObjectsOfType(typeof(GameObject))));
+        tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         {
             var number = 0;
-            var count = (tempObject).Length;
+            var count = tempObject.Length;
             while (number < count) {
-                if (((tempObject[number]).name == "3dx(Clone)") || ((tempObject[number]).name == "3do(Clone)")) {
-                    Destroy((tempObject[number]));
+                if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
+                    Destroy(tempObject[number]);
                 }
                 number++;
             }
@@ -325,7 +325,7 @@ public class OnClickBox2 : MonoBehaviour {
             var j = (27);
             while (i < j) {
                 tempInt = (int)float.Parse(cubeIdArray[i]);
-                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = UnityEngine.Random.Range(58, 695);
                 GameObject.Find(cubeIdArray[i]).GetComponent<OnClickBox2>().done = false;
                 i++;
             }
@@ -337,13 +337,13 @@ public class OnClickBox2 : MonoBehaviour {
     /// </summary>
     public virtual void FeatureId4Imp () {
         featureID = 0;
-        tempObject = ((GameObject[])(FindObjectsOfType(typeof(GameObject))));
+        tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         {
             var number = 0;
-            var count = (tempObject).Length;
+            var count = tempObject.Length;
             while (number < count) {
-                if (((tempObject[number]).name == "3dx(Clone)") || ((tempObject[number]).name == "3do(Clone)")) {
-                    Destroy((tempObject[number]));
+                if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
+                    Destroy(tempObject[number]);
                 }
                 number++;
             }
@@ -353,7 +353,7 @@ public class OnClickBox2 : MonoBehaviour {
             var j = (27);
             while (i < j) {
                 tempInt = (int)float.Parse(cubeIdArray[i]);
-                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = UnityEngine.Random.Range(58, 695);
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = UnityEngine.Random.Range(58, 695);
                 GameObject.Find(cubeIdArray[i]).GetComponent<OnClickBox2>().done = false;
                 i++;
             }
@@ -367,9 +367,9 @@ public class OnClickBox2 : MonoBehaviour {
             // Example: theNumber = 6 and randomStart = 1. O fills indexes 1 to 4, then i = 5, and
             // X fills indexes 5 to 8. The highest index is randomStart + 2*(theNumber/2) + 1,
             // which stays at 33 or below as theNumber stops at 25.
-            while (i <= (randomStart + ((theNumber / 2)))) {
+            while (i <= randomStart + theNumber / 2) {
                 tempInt = (int)float.Parse(cubeIdArray[randomArray[i]]);
-                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 0;
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = 0;
                 GameObject.Find("Creator").GetComponent<createXO>().createO(GameObject.Find(cubeIdArray[randomArray[i]]).transform.position);
                 GameObject.Find(cubeIdArray[randomArray[i]]).GetComponent<OnClickBox2>().done = true;
                 i++;
@@ -377,9 +377,9 @@ public class OnClickBox2 : MonoBehaviour {
             // X continues right after the last O index. The two sets use neighbouring entries in
             // the table.
             var j = i;
-            while (j <= (i + ((theNumber / 2)))) {
+            while (j <= i + theNumber / 2) {
                 tempInt = (int)float.Parse(cubeIdArray[randomArray[j]]);
-                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[(tempInt)] = 1;
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = 1;
                 GameObject.Find("Creator").GetComponent<createXO>().createX(GameObject.Find(cubeIdArray[randomArray[j]]).transform.position);
                 GameObject.Find(cubeIdArray[randomArray[j]]).GetComponent<OnClickBox2>().done = true;
                 j++;
