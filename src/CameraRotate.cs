@@ -11,7 +11,6 @@ public class CameraRotate : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool a = true;
 		Vector3 pos = camera.ScreenToViewportPoint(Input.mousePosition);
 		// The left 3.5% and right 4% of the viewport set a flag, and the band between them clears
 		// both.
@@ -28,9 +27,9 @@ public class CameraRotate : MonoBehaviour {
 			}
 		}
 		// This turns one degree per frame, so the orbit speed follows the frame rate.
-		if(onMouseLeft == a)
+		if(onMouseLeft)
 			transform.RotateAround(center.position, Vector3.down, 1f);
-		if(onMouseRight == a)
+		if(onMouseRight)
 			transform.RotateAround(center.position, Vector3.down, -1f);
 	}
 	

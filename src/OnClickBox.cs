@@ -240,7 +240,6 @@ public class OnClickBox : MonoBehaviour {
 		// prefill. It stops at 25, so the prefill's 13 O and 13 X stay on distinct cells.
 		if(theNumber < 25)
 			theNumber++;
-		int cubeValue = int.Parse(gameObject.name);
 		
 		// A taken cell keeps the extra move for the next click.
 		if(featureID == 1 && !done){

@@ -189,8 +189,7 @@ public class OnClickBox1 : MonoBehaviour {
         // snapshot, so they are not removed.
         tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         Int32 number = 0;
-        Int32 count = tempObject.Length;
-        while (number < count) {
+        while (number < tempObject.Length) {
             if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
                 Destroy(tempObject[number]);
             }
@@ -263,7 +262,6 @@ public class OnClickBox1 : MonoBehaviour {
             theNumber++;
         }
         OnClickBox1.updated = false;
-        int Myint = (int)float.Parse(this.gameObject.name);
         // Ability 1 state: the move is made, then "player" is set back, so the same side moves
         // again. A taken cube keeps that state. featureID values other than 0 or 1 ignore clicks.
         if (OnClickBox1.featureID == 1 && !done) {
@@ -312,8 +310,7 @@ public class OnClickBox1 : MonoBehaviour {
         featureID = 0;
         tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         Int32 number = 0;
-        Int32 count = tempObject.Length;
-        while (number < count) {
+        while (number < tempObject.Length) {
             if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
                 Destroy(tempObject[number]);
             }
@@ -333,8 +330,7 @@ public class OnClickBox1 : MonoBehaviour {
         featureID = 0;
         tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         Int32 number = 0;
-        Int32 count = tempObject.Length;
-        while (number < count) {
+        while (number < tempObject.Length) {
             if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
                 Destroy(tempObject[number]);
             }

@@ -184,8 +184,7 @@ public class OnClickBox2 : MonoBehaviour {
         tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         {
             var number = 0;
-            var count = tempObject.Length;
-            while (number < count) {
+            while (number < tempObject.Length) {
                 if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
                     Destroy(tempObject[number]);
                 }
@@ -198,8 +197,7 @@ public class OnClickBox2 : MonoBehaviour {
             arrayHere = GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray;
             {
                 var i = 0;
-                var j = (27);
-                while (i < j) {
+                while (i < 27) {
                     tempInt = (int)float.Parse(cubeIdArray[i]);
                     // The else-if keeps a cell that was just changed from 1 to 0 from being turned
                     // back to 1 in the same pass. Values other than 0 and 1 are left as they are.
@@ -220,8 +218,7 @@ public class OnClickBox2 : MonoBehaviour {
         {
             // Redraws X for 1 and O for 0. Cleared cells hold 58 to 694 and get no mark.
             var i = 0;
-            var j = (27);
-            while (i < j) {
+            while (i < 27) {
                 tempPos = GameObject.Find(cubeIdArray[i]).transform.position;
                 tempInt = (int)float.Parse(cubeIdArray[i]);
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt], 1)) {
@@ -266,7 +263,6 @@ public class OnClickBox2 : MonoBehaviour {
             theNumber++;
         }
         OnClickBox2.updated = false;
-        var Myint = (int)float.Parse(this.gameObject.name);
         // Ability 1 state: the move goes through, then "player" is set back, so the same side
         // plays again. A taken cube keeps that state. Any featureID other than 0 or 1 ignores the
         // click.
@@ -312,8 +308,7 @@ public class OnClickBox2 : MonoBehaviour {
         tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         {
             var number = 0;
-            var count = tempObject.Length;
-            while (number < count) {
+            while (number < tempObject.Length) {
                 if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
                     Destroy(tempObject[number]);
                 }
@@ -322,8 +317,7 @@ public class OnClickBox2 : MonoBehaviour {
         }
         {
             var i = 0;
-            var j = (27);
-            while (i < j) {
+            while (i < 27) {
                 tempInt = (int)float.Parse(cubeIdArray[i]);
                 GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = UnityEngine.Random.Range(58, 695);
                 GameObject.Find(cubeIdArray[i]).GetComponent<OnClickBox2>().done = false;
@@ -340,8 +334,7 @@ public class OnClickBox2 : MonoBehaviour {
         tempObject = (GameObject[])FindObjectsOfType(typeof(GameObject));
         {
             var number = 0;
-            var count = tempObject.Length;
-            while (number < count) {
+            while (number < tempObject.Length) {
                 if (tempObject[number].name == "3dx(Clone)" || tempObject[number].name == "3do(Clone)") {
                     Destroy(tempObject[number]);
                 }
@@ -350,8 +343,7 @@ public class OnClickBox2 : MonoBehaviour {
         }
         {
             var i = 0;
-            var j = (27);
-            while (i < j) {
+            while (i < 27) {
                 tempInt = (int)float.Parse(cubeIdArray[i]);
                 GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = UnityEngine.Random.Range(58, 695);
                 GameObject.Find(cubeIdArray[i]).GetComponent<OnClickBox2>().done = false;

@@ -24,8 +24,7 @@ public class move : MonoBehaviour {
 	 			cubeArray[i,j,k] = 8;
 				Debug.Log(cubeArray[i,j,k]);
 	 		}
-		int[] kjb = {cubeArray[0,0,0]};
-		Debug.Log(kjb[0] );
+		Debug.Log(cubeArray[0,0,0]);
 	}
 	
 	// Update is called once per frame

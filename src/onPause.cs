@@ -81,7 +81,7 @@ public class onPause : MonoBehaviour {
 					GameObject.Find("pauseTex").renderer.material.SetTexture("_MainTex", resumeTexture);
 		
 					// The copy is placed at the pose of the template so it lines up with the menu.
-					GameObject thePrefabO = (GameObject) Instantiate(thePrefab, position,rotation);
+					Instantiate(thePrefab, position,rotation);
 					// Parenting it to the main camera makes the menu follow when the camera
 					// orbits.
 					GameObject.Find("onPausePrefab(Clone)").transform.parent = Camera.mainCamera.transform; //Will make this item as a child of main camera
