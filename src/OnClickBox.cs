@@ -306,27 +306,27 @@ public class OnClickBox : MonoBehaviour {
 			GameObject.Find(cubeIdArray[k]).GetComponent<OnClickBox>().done = false;
 		}
 		// Indices 0 to 26 in shuffled order, then the first seven again, 34 entries in all.
-		int[] extraCommand = new int[]{15, 7, 3, 5, 10, 22, 17, 20, 16, 23, 13, 24, 9, 12, 4, 1, 21, 11, 18, 25, 0, 2, 26, 6, 8, 14, 19,15, 7, 3, 5, 10, 22, 17};
+		int[] randomArray = new int[]{15, 7, 3, 5, 10, 22, 17, 20, 16, 23, 13, 24, 9, 12, 4, 1, 21, 11, 18, 25, 0, 2, 26, 6, 8, 14, 19,15, 7, 3, 5, 10, 22, 17};
 		// Yields 0 to 5 inclusive.
-		int randCalc = Random.Range(0,6);
-		var f=randCalc;
+		int randomStart = Random.Range(0,6);
+		var f=randomStart;
 		// This places theNumber/2 + 1 O marks, then as many X marks from where it stops. Example:
-		// theNumber 4 and randCalc 2 give O at entries 2 to 4 and X at 5 to 7. The last index,
-		// randCalc + 2*(theNumber/2) + 1, stays under 34 as theNumber stops at 25.
-		for(;f <= randCalc+theNumber/2; f++)
+		// theNumber 4 and randomStart 2 give O at entries 2 to 4 and X at 5 to 7. The last index,
+		// randomStart + 2*(theNumber/2) + 1, stays under 34 as theNumber stops at 25.
+		for(;f <= randomStart+theNumber/2; f++)
 		{
 			
-			tempInt = int.Parse(cubeIdArray[extraCommand[f]]);
+			tempInt = int.Parse(cubeIdArray[randomArray[f]]);
 			GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = 0;
-			GameObject.Find("Creator").GetComponent<createXO>().createO(GameObject.Find(cubeIdArray[extraCommand[f]]).transform.position);
-			GameObject.Find(cubeIdArray[extraCommand[f]]).GetComponent<OnClickBox>().done = true;
+			GameObject.Find("Creator").GetComponent<createXO>().createO(GameObject.Find(cubeIdArray[randomArray[f]]).transform.position);
+			GameObject.Find(cubeIdArray[randomArray[f]]).GetComponent<OnClickBox>().done = true;
 			
 		}
 		for(var fi = f;fi <= f+theNumber/2; fi++){
-			tempInt = int.Parse(cubeIdArray[extraCommand[fi]]);
+			tempInt = int.Parse(cubeIdArray[randomArray[fi]]);
 			GameObject.Find("TicTacToe").GetComponent<TicTacToe>().cubeArray[tempInt] = 1;
-			GameObject.Find("Creator").GetComponent<createXO>().createX(GameObject.Find(cubeIdArray[extraCommand[fi]]).transform.position);
-			GameObject.Find(cubeIdArray[extraCommand[fi]]).GetComponent<OnClickBox>().done = true;
+			GameObject.Find("Creator").GetComponent<createXO>().createX(GameObject.Find(cubeIdArray[randomArray[fi]]).transform.position);
+			GameObject.Find(cubeIdArray[randomArray[fi]]).GetComponent<OnClickBox>().done = true;
 		}
 	}
 	

@@ -234,19 +234,19 @@ public class OnClickBox1 : MonoBehaviour {
     /// the turn: X is 1 in the matrix and O is 0.
     /// </summary>
     public virtual void UsualTicTacToe() {
-        int Myint = (int)float.Parse(this.gameObject.name);
+        int cubeValue = (int)float.Parse(this.gameObject.name);
         if (!done) {
             if (player == "x") {
                 AudioSource.PlayClipAtPoint(myClip2, transform.position);
                 GameObject.Find("Creator").GetComponent<createXO>().createX(thisPosition);
-                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(Myint, 1);
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(cubeValue, 1);
                 done = true;
                 player = "o";
             }
             else {
                 AudioSource.PlayClipAtPoint(myClip, transform.position);
                 GameObject.Find("Creator").GetComponent<createXO>().createO(thisPosition);
-                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(Myint, 0);
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(cubeValue, 0);
                 done = true;
                 player = "x";
             }

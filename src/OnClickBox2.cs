@@ -236,19 +236,19 @@ public class OnClickBox2 : MonoBehaviour {
     /// mark, records 1 for X or 0 for O, and passes the turn.
     /// </summary>
     public virtual void UsualTicTacToe () {
-        var Myint = (int)float.Parse(this.gameObject.name);
+        var cubeValue = (int)float.Parse(this.gameObject.name);
         if (!done) {
             if (player == "x") {
                 AudioSource.PlayClipAtPoint(myClip2, transform.position);
                 GameObject.Find("Creator").GetComponent<createXO>().createX(thisPosition);
-                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(Myint, 1);
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(cubeValue, 1);
                 done = true;
                 player = "o";
             }
             else {
                 AudioSource.PlayClipAtPoint(myClip, transform.position);
                 GameObject.Find("Creator").GetComponent<createXO>().createO(thisPosition);
-                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(Myint, 0);
+                GameObject.Find("TicTacToe").GetComponent<TicTacToe>().updateMatrix(cubeValue, 0);
                 done = true;
                 player = "x";
             }
